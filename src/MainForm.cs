@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Diagnostics;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.VisualBasic.PowerPacks; 
 
 namespace SMSCenter
 {

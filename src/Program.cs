@@ -7,6 +7,12 @@ namespace SMSCenter
     {
         public static System.Windows.Forms.NotifyIcon NotifyIconTray = new System.Windows.Forms.NotifyIcon();
 
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new MainForm());
+        }
+
         /// <summary>
         /// Dispatches a context-menu click by the grid currently shown (CurrentDataGridView) and by
         /// the clicked item's text, which is matched against LanguageFile entries, so menu labels
