@@ -1,0 +1,7 @@
+#!/usr/bin/env bash
+# Installs what a new machine lacks: Mono with Windows Forms, Xvfb and the locale de_DE.ISO-8859-1.
+set -euo pipefail
+export DEBIAN_FRONTEND=noninteractive
+apt-get update -qq
+apt-get install -y -qq mono-devel libmono-system-windows-forms4.0-cil xvfb xauth locales >/dev/null
+locale -a | grep -qi '^de_DE.iso88591$' || localedef -i de_DE -f ISO-8859-1 de_DE.ISO-8859-1
