@@ -1,7 +1,19 @@
 #!/usr/bin/env bash
-# Builds and starts SMS Center from its output folder (ProgramPath is the current directory).
+# Builds and starts SMS Center from its output folder (ProgramPath is the current directory),
+# after the gateway stand-in (stubs/gateway.py, files in ~/SMSGateway).
 set -euo pipefail
 cd "$(dirname "$0")"
 dotnet build src/SMSCenter.csproj -nologo -v q
+# Gateway stand-in on 127.0.0.1, ports 23-52
+if ! (exec 3<>/dev/tcp/127.0.0.1/23) 2>/dev/null; then
+    nohup python3 stubs/gateway.py >/tmp/sms-gateway.log 2>&1 &
+    sleep 1
+fi
+# First start: a configuration that points the program at the stand-in (tag 249, gateway address)
+Data="${XDG_DATA_HOME:-$HOME/.local/share}/WelviTo GmbH/SMS Center"
+if [ ! -f "$Data/SMS_Center.ini" ]; then
+    mkdir -p "$Data"
+    printf '\371\000\011\000\000\000127.0.0.1' > "$Data/SMS_Center.ini"
+fi
 cd src/bin/Debug/net48
 LANG=de_DE.ISO-8859-1 MONO_IOMAP=all exec mono SMSCenter.exe

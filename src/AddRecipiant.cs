@@ -40,7 +40,7 @@ namespace SMSCenter
         private void ButtonCancel_Click(object sender, EventArgs e)
         {
             ComboBoxRecipiants.Items.Clear();
-            this.Hide();
+            this.Close();
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
@@ -60,7 +60,7 @@ namespace SMSCenter
 
             // The list is cleared on close so the next LoadWindow does not add every entry twice.
             ComboBoxRecipiants.Items.Clear();
-            this.Hide();
+            this.Close();
         }
     }
 }

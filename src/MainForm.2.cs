@@ -374,8 +374,10 @@ namespace SMSCenter
 		{
 			TimerReceive.Stop();
 			// Processes pending messages so the stopped timer does not fire again before Exit.
+			// Close runs FormClosing and FormClosed (ShutProgram saves the data); Mono's
+			// Application.Exit raises no FormClosed.
 			Application.DoEvents();
-			Application.Exit();
+			Close();
 		}
 		
 		

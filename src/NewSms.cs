@@ -110,11 +110,11 @@ namespace SMSCenter
         private void ButtonCancel_Click(System.Object sender, System.EventArgs e)
         {
             // Clearing the shared prefill values keeps the next dialog from reopening with this
-            // text. Hide keeps the instance alive.
+            // text. Closing a modal dialog keeps the instance alive.
             Main.SmsText = "";
             Main.Recipient = "";
             Main.Change = false;
-            Hide();
+            Close();
         }
 
         private void ButtonSendSms_Click(System.Object sender, System.EventArgs e)
@@ -232,7 +232,7 @@ namespace SMSCenter
                     MessageBox.Show(Main.LanguageFile[59], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     Main.SmsText = "";
                     Main.Recipient = "";
-                    Hide();
+                    Close();
                     return;
                 }
 
@@ -311,7 +311,7 @@ namespace SMSCenter
                 Main.SmsText = "";
                 Main.Recipient = "";
                 ComMethod.CloseSock(Main);
-                Hide();
+                Close();
                 return;
             }
             if (ButtonSendSms.Text == Main.LanguageFile[9])
@@ -323,7 +323,7 @@ namespace SMSCenter
                 Main.Recipient = "";
                 // Change is set true after saving a draft and false on cancel.
                 Main.Change = true;
-                Hide();
+                Close();
             }
         }
 

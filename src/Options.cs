@@ -158,10 +158,10 @@ namespace SMSCenter
         private void ButtonOK_Click(object sender, EventArgs e)
         {
             // OK is refused while the IP address is still being edited (button shows "set") or any
-            // prefix field is empty. The form is hidden, not closed, so the same instance keeps
-            // its state.
+            // prefix field is empty. Closing a modal dialog only hides it (Hide would leave the main
+            // window disabled under Mono), so the same instance keeps its state.
             if (ButtonChangeIP.Text != "set" && TextBoxCountryCode.Text != "" && TextBoxInternationalPrefix.Text != "" && TextBoxNationalPrefix.Text != "")
-                this.Hide();
+                this.Close();
             else
                 MessageBox.Show(Main.LanguageFile[86] + "\r\n\r\n" + Main.LanguageFile[87], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
             new Methodes();
