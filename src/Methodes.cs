@@ -3858,7 +3858,12 @@ namespace SMSCenter
                 Subject = " ";
             }
             // The subject and body are percent-escaped. The address is inserted as given.
-            Process.Start("mailto:" + Mailto + "?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body));
+            string Url = "mailto:" + Mailto + "?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body);
+            // Mono cannot shell-execute a URL; on Unix the link is handed to xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", "\"" + Url + "\"");
+            else
+                Process.Start(Url);
         }
     }
 }

@@ -10,14 +10,18 @@ namespace SMSCenter.Tests
 {
     /// <summary>
     /// Starts the real MainForm the way Main does, against a user data folder of its own
-    /// (XDG_DATA_HOME), with SMS_Center.ini pointing the gateway at 127.0.0.1. Modal boxes opened
-    /// inside Answer are read and closed with the given result.
+    /// (XDG_DATA_HOME), with SMS_Center.ini pointing the gateway at 127.0.0.1:Port. Inside Run,
+    /// every modal box is recorded and answered, and a dialog of a type given to OnDialog is
+    /// handed to its action (which fills it and clicks).
     /// </summary>
     public sealed class TestHost : IDisposable
     {
         public readonly MainForm Main;
         public readonly string DataPath;
         public readonly List<string> Boxes = new List<string>();
+        public DialogResult Answer = DialogResult.OK;
+        readonly Dictionary<Type, Action<Form>> Dialogs = new Dictionary<Type, Action<Form>>();
+        readonly HashSet<Form> Handled = new HashSet<Form>();
 
         public TestHost(bool Dongle = false, int Port = 23, Action<string> Prepare = null)
         {
@@ -51,24 +55,54 @@ namespace SMSCenter.Tests
             return Path.Combine(DataPath, Name);
         }
 
-        /// <summary>Runs Act; every modal box it opens is recorded and answered with Result.</summary>
-        public void Answer(DialogResult Result, Action Act)
+        public void OnDialog<T>(Action<T> Act) where T : Form
         {
-            Timer Closer = new Timer { Interval = 100 };
+            Dialogs[typeof(T)] = f => Act((T)f);
+        }
+
+        /// <summary>Runs Act while modal boxes are answered and registered dialogs handled.</summary>
+        public void Run(Action Act)
+        {
+            Timer Closer = new Timer { Interval = 50 };
             Closer.Tick += (s, e) =>
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (f == Main || !f.Modal)
+                    if (f == Main || !f.Visible || !Handled.Add(f))
                         continue;
                     FieldInfo Text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
-                    Boxes.Add(Text != null ? (string)Text.GetValue(f) : f.Text);
-                    f.DialogResult = Result;
+                    if (Text != null)
+                    {
+                        Boxes.Add((string)Text.GetValue(f));
+                        f.DialogResult = Answer;
+                    }
+                    else if (Dialogs.ContainsKey(f.GetType()))
+                    {
+                        // Posted, so that boxes the dialog opens are answered by later ticks
+                        Form Dialog = f;
+                        f.BeginInvoke(new Action(() => Dialogs[Dialog.GetType()](Dialog)));
+                    }
                 }
             };
             Closer.Start();
             try { Act(); }
             finally { Closer.Stop(); Closer.Dispose(); }
+        }
+
+        // Private members of the program's forms, as a user reaches them through the controls
+        public static T Get<T>(object Owner, string Name)
+        {
+            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Owner);
+        }
+
+        public static object Call(object Owner, string Name, params object[] Args)
+        {
+            return Owner.GetType().GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Owner, Args);
+        }
+
+        public static void Click(object Owner, string Button)
+        {
+            Get<Button>(Owner, Button).PerformClick();
         }
 
         public void Dispose()
