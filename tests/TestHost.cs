@@ -105,6 +105,32 @@ namespace SMSCenter.Tests
             Get<Button>(Owner, Button).PerformClick();
         }
 
+        // A click on the tree node with this text
+        public void Open(string Node)
+        {
+            TreeNode Clicked = Main.TreeView1.Nodes.Cast<TreeNode>().First(n => n.Text.StartsWith(Node));
+            Call(Main, "TreeViewGeneral_NodeMouseClick", Main.TreeView1, new TreeNodeMouseClickEventArgs(Clicked, MouseButtons.Left, 1, 0, 0));
+        }
+
+        // Selects a row of the grid as a click does
+        public void Select(int Row)
+        {
+            Main.DataGridView1.CurrentCell = Main.DataGridView1.Rows[Row].Cells[0];
+            Main.DataGridView1.Rows[Row].Selected = true;
+        }
+
+        // A click on the button, menu item or context-menu item, by its handler
+        public void Handler(string Name)
+        {
+            Run(() => Call(Main, Name, null, EventArgs.Empty));
+        }
+
+        public void ContextMenu(string Item)
+        {
+            ToolStripItem Clicked = Main.DataGridViewContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == Item);
+            Run(() => Call(Main, "DataGridViewContextMenuStrip_ItemClicked", Main.DataGridViewContextMenuStrip, new ToolStripItemClickedEventArgs(Clicked)));
+        }
+
         public void Dispose()
         {
             Main.Dispose();
