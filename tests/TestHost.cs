@@ -20,6 +20,7 @@ namespace SMSCenter.Tests
         public readonly string DataPath;
         public readonly List<string> Boxes = new List<string>();
         public DialogResult Answer = DialogResult.OK;
+        public string FileName;
         readonly Dictionary<Type, Action<Form>> Dialogs = new Dictionary<Type, Action<Form>>();
         readonly HashSet<Form> Handled = new HashSet<Form>();
 
@@ -76,6 +77,15 @@ namespace SMSCenter.Tests
                         Boxes.Add((string)Text.GetValue(f));
                         f.DialogResult = Answer;
                     }
+                    else if (f.GetType().Name == "DialogForm")
+                    {
+                        // Mono's file and print dialogs: the name typed in, then OK
+                        CommonDialog Owner = Get<CommonDialog>(f, "owner");
+                        if (Owner is FileDialog)
+                            Get<ComboBox>(Owner, "fileNameComboBox").Text = FileName;
+                        Button Accept = Owner is FileDialog ? Get<Button>(Owner, "openSaveButton") : Get<Button>(Owner, "accept_button");
+                        f.BeginInvoke(new Action(() => Accept.PerformClick()));
+                    }
                     else if (Dialogs.ContainsKey(f.GetType()))
                     {
                         // Posted, so that boxes the dialog opens are answered by later ticks
@@ -100,9 +110,14 @@ namespace SMSCenter.Tests
             return Owner.GetType().GetMethod(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(Owner, Args);
         }
 
-        public static void Click(object Owner, string Button)
+        public static void Click(object Owner, string Name)
         {
-            Get<Button>(Owner, Button).PerformClick();
+            Button Clicked = Get<Button>(Owner, Name);
+            // a dialog that is not shown takes the click through its handler
+            if (Clicked.FindForm().Visible)
+                Clicked.PerformClick();
+            else
+                Call(Clicked, "OnClick", EventArgs.Empty);
         }
 
         // A click on the tree node with this text
