@@ -3857,8 +3857,9 @@ namespace SMSCenter
             {
                 Subject = " ";
             }
-            // The subject and body are percent-escaped. The address is inserted as given.
-            string Url = "mailto:" + Mailto + "?subject=" + Uri.EscapeDataString(Subject) + "&body=" + Uri.EscapeDataString(Body);
+            // The callers pass subject and body already in link form (%20, %0a), so they are not
+            // escaped again. The address is inserted as given.
+            string Url = "mailto:" + Mailto + "?subject=" + Subject + "&body=" + Body;
             // Mono cannot shell-execute a URL; on Unix the link is handed to xdg-open.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
                 Process.Start("xdg-open", "\"" + Url + "\"");

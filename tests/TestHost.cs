@@ -102,7 +102,12 @@ namespace SMSCenter.Tests
         // Private members of the program's forms, as a user reaches them through the controls
         public static T Get<T>(object Owner, string Name)
         {
-            return (T)Owner.GetType().GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(Owner);
+            for (Type Class = Owner.GetType(); ; Class = Class.BaseType)
+            {
+                FieldInfo Field = Class.GetField(Name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (Field != null)
+                    return (T)Field.GetValue(Owner);
+            }
         }
 
         public static object Call(object Owner, string Name, params object[] Args)
