@@ -132,6 +132,27 @@ namespace SMSCenter.Tests
         }
 
         [Fact]
+        public void NewMessagePlaysTheTone()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), "smsc-sound-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            string Played = Path.Combine(Folder, "played.raw");
+            File.WriteAllText(Path.Combine(Folder, "asound.conf"),
+                "pcm.null { type null }\npcm.!default { type file; slave.pcm \"null\"; file \"" + Played + "\"; format \"raw\" }\n");
+            Environment.SetEnvironmentVariable("ALSA_CONFIG_PATH", Path.Combine(Folder, "asound.conf"));
+            using (FakeGateway Gateway = new FakeGateway(OneMessage()))
+            using (TestHost Host = new TestHost(true, Gateway.Port))
+            {
+                Host.Main.PlayTone = true;
+                Host.Handler("ToolStripMenuItemAllReceive_Click");
+                // what the device got is the start of the tone's samples
+                byte[] Samples = File.ReadAllBytes(Played);
+                Assert.NotEmpty(Samples);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Host.Main.ProgramPath, "NewMessage.wav")).Skip(44).Take(Samples.Length), Samples);
+            }
+        }
+
+        [Fact]
         public void ReceiveOneChannelAsksOnlyThatChannel()
         {
             using (FakeGateway Gateway = new FakeGateway(OneMessage()))
