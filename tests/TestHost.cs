@@ -10,7 +10,8 @@ namespace SMSCenter.Tests
 {
     /// <summary>
     /// Starts the real MainForm the way Main does, against a user data folder of its own
-    /// (XDG_DATA_HOME), with SMS_Center.ini pointing the gateway at 127.0.0.1:Port. Inside Run,
+    /// (XDG_DATA_HOME), with SMS_Center.ini pointing the gateway at 127.0.0.1:Port (by default a
+    /// closed port). Inside Run,
     /// every modal box is recorded and answered, and a dialog of a type given to OnDialog is
     /// handed to its action (which fills it and clicks).
     /// </summary>
@@ -24,7 +25,7 @@ namespace SMSCenter.Tests
         readonly Dictionary<Type, Action<Form>> Dialogs = new Dictionary<Type, Action<Form>>();
         readonly HashSet<Form> Handled = new HashSet<Form>();
 
-        public TestHost(bool Dongle = false, int Port = 23, Action<string> Prepare = null)
+        public TestHost(bool Dongle = false, int Port = 1, Action<string> Prepare = null)
         {
             string Home = Path.Combine(Path.GetTempPath(), "smsc-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", Home);
