@@ -752,17 +752,16 @@ namespace SMSCenter
             if (Main.WindowState == FormWindowState.Normal)
             {
                 // On the first save after a missing configuration, the default X/Y are kept
-                // instead of the form's current location. Either way the flag ends up true, so
+                // instead of the form's current location. Either way the flag ends up false, so
                 // later saves take the live position.
                 if (!Main.NoConfiguration)
                 {
                     Main.X_Position = Main.Location.X;
                     Main.Y_Position = Main.Location.Y;
-                    Main.NoConfiguration = true;
                 }
                 else
                 {
-                    Main.NoConfiguration = true;
+                    Main.NoConfiguration = false;
                 }
             }
             

@@ -186,6 +186,8 @@ namespace SMSCenter.Tests
                 MainForm Main = Host.Main;
                 Main.Contacts[0, 0] = "Nur im Speicher";
                 Main.Contacts[0, 1] = "0301";
+                // saved once before (as Options does), then moved
+                Main.Method.SaveConfiguration(Main);
                 Main.Location = new Point(123, 45);
                 Host.Run(() => new Stop(Main).ShowDialog());
 
