@@ -74,6 +74,18 @@ namespace SMSCenter.Tests
             }
         }
 
+        static bool Receive(TestHost Host, FakeGateway Gateway, bool Automatic, out string Cause)
+        {
+            Communication Comm = new Communication();
+            string Text = "";
+            Comm.OpenSock("127.0.0.1", Gateway.Port, Host.Main, ref Text);
+            bool Received = true;
+            Host.Run(() => Received = Comm.ReceiveSms(Host.Main, "1", ref Text, Automatic));
+            Comm.CloseSock(Host.Main);
+            Cause = Text;
+            return Received;
+        }
+
         [Theory]
         [InlineData("NoMessageAvailable", "No new messages")]
         [InlineData("ChannelNotAvailable", "Channel not available")]
@@ -82,11 +94,8 @@ namespace SMSCenter.Tests
             using (FakeGateway Gateway = new FakeGateway(r => new[] { FakeGateway.Response(Answer) }))
             using (TestHost Host = new TestHost(true))
             {
-                Communication Comm = new Communication();
-                string Text = "";
-                Comm.OpenSock("127.0.0.1", Gateway.Port, Host.Main, ref Text);
-                bool Received = true;
-                Host.Run(() => Received = Comm.ReceiveSms(Host.Main, "1", ref Text, false));
+                string Text;
+                bool Received = Receive(Host, Gateway, false, out Text);
                 Assert.False(Received);
                 Assert.Equal(Cause, Text);
                 Assert.Empty(Host.Boxes);
@@ -101,11 +110,8 @@ namespace SMSCenter.Tests
                 : new[] { FakeGateway.Response("Accepted"), FakeGateway.Response("ReceivedMessage", "From:+4930\r\nMessage:Gr" + (char)126 + (char)30 + "e\r\n") }))
             using (TestHost Host = new TestHost(true))
             {
-                Communication Comm = new Communication();
-                string Text = "";
-                Comm.OpenSock("127.0.0.1", Gateway.Port, Host.Main, ref Text);
-                bool Received = true;
-                Host.Run(() => Received = Comm.ReceiveSms(Host.Main, "1", ref Text, true));
+                string Text;
+                bool Received = Receive(Host, Gateway, true, out Text);
                 // the message is in the inbox, but the refused acknowledgement counts as a failure
                 Assert.False(Received);
                 Assert.Equal("Grüße", Host.Main.ReceivedObjects[0, 2]);
