@@ -71,7 +71,7 @@ namespace SMSCenter
             {
                 MessageBox.Show(Main.LanguageFile[117] + "\r\n\r\n" + Main.LanguageFile[118] + "\r\n" +
                                 Main.LanguageFile[119] + "\r\n\r\n" + Main.LanguageFile[122], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return true;
+                return false;
             }
 
             //Let the display refresh

@@ -5,7 +5,7 @@ namespace SMSCenter
 {
     /// <summary>
     /// Kontakt anlegen oder ändern (Main.UseToChange). OK trägt den Kontakt mit FillInContacts ein
-    /// und setzt Main.Change; Abbrechen setzt Main.Change auf false.
+    /// und setzt Main.Change; sonst bleibt Main.Change false.
     /// </summary>
     public partial class Contact : Form
     {
@@ -14,6 +14,8 @@ namespace SMSCenter
         public Contact(MainForm X)
         {
             Main = X;
+            // Schließen ohne OK (auch mit X) gilt als Abbrechen.
+            Main.Change = false;
             InitializeComponent();
             LoadWindow();
         }

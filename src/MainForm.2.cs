@@ -39,11 +39,11 @@ namespace SMSCenter
 			AsIpAddress = "192.168.0.2";
 			AsSmsServerMode = 2;
 			MaxSms = 1;
-			AmountOfEnabledChannel = 1;
+			AmountOfEnabledChannel = 2;
 			NationalPrefix = "0";
 			InternationalPrefix = "00";
 			CountryCode = "49";
-			AutomaticReceive = 300;
+			AutomaticReceive = 5;
 			// Row capacities are fixed: 1000 outbox, draft and trash rows, 10000 sent, received
 			// and contact rows. Deleting a row only nulls its cells, so an index shown in the grid
 			// always points at the same array row.
@@ -457,6 +457,7 @@ namespace SMSCenter
 					SendObjects[Nummer,4] = null;
 					DataGridView1.Rows.Remove(DataGridView1.CurrentRow);
 					TextBoxMessageText.Text = "";
+					Method.BackupSendObjects(this);
 				}
 				else if (CurrentDataGridView == 3)
 				{
@@ -480,6 +481,7 @@ namespace SMSCenter
 						TreeView1.Nodes[2].Text = TreeView1.Nodes[2].Text.Substring(0, start + 1) + Convert.ToString(count = count - 1) + ")";
 					}
 					TextBoxMessageText.Text = "";
+					Method.BackupOutbox(this);
 				}
 				else if (CurrentDataGridView == 2)
 				{
@@ -507,6 +509,7 @@ namespace SMSCenter
 						TreeView1.Nodes[1].Text = TreeView1.Nodes[1].Text.Substring(0, start + 1) + Convert.ToString(count = count - 1) + ")";
 					}
 					TextBoxMessageText.Text = "";
+					Method.BackupReceivedObjects(this);
 				}
 			}
 			if (AutomaticReceive > 0)
@@ -678,6 +681,7 @@ namespace SMSCenter
 					Contacts[Nummer, 1] = null;
 					DataGridView1.Rows.Remove(DataGridView1.CurrentRow);
 					TextBoxMessageText.Text = "";
+					Method.BackupContacts(this);
 				}
 			}
 			if (AutomaticReceive > 0)
@@ -785,6 +789,7 @@ namespace SMSCenter
 					TrashObjects[Nummer, 5] = null;
 					DataGridView1.Rows.Remove(DataGridView1.CurrentRow);
 					TextBoxMessageText.Text = "";
+					Method.BackupTrashObjects(this);
 					ButtonMiddle.Enabled = true;
 				}
 				else if (CurrentDataGridView == 2)
@@ -814,7 +819,7 @@ namespace SMSCenter
 						Drafts[Nummer, 1] = null;
 					}
 					Method.LoadDataGridView(CurrentDataGridView, this);
-					Method.BackupTrashObjects(this);
+					Method.BackupDrafts(this);
 					ButtonMiddle.Enabled = true;
 				}
 				else if (CurrentDataGridView == 5)

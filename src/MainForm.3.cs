@@ -50,8 +50,7 @@ namespace SMSCenter
                 else if (CurrentDataGridView == 5)
                 {
                     ButtonRight.Enabled = false;
-                    // Contacts are deleted only after a Yes. On No the button stays disabled until
-                    // something else enables it again.
+                    // Contacts are deleted only after a Yes.
                     if (MessageBox.Show(LanguageFile[27] + "?", "SMS Center", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
                         // Lets the form repaint where the dialog was before the array and grid are
@@ -65,8 +64,8 @@ namespace SMSCenter
 
                         TextBoxMessageText.Text = "";
                         Method.BackupContacts(this);
-                        ButtonRight.Enabled = true;
                     }
+                    ButtonRight.Enabled = true;
                 }
                 else if (CurrentDataGridView == 3)
                 {
@@ -151,8 +150,8 @@ namespace SMSCenter
 
                         TextBoxMessageText.Text = "";
                         Method.BackupDrafts(this);
-                        ButtonRight.Enabled = true;
                     }
+                    ButtonRight.Enabled = true;
                 }
             }
 

@@ -316,9 +316,8 @@ namespace SMSCenter
         private void TrayToolStripMenuItemExitSmsCenter_Click(object sender, EventArgs e)
         {
             TimerReceive.Stop();
-            NotifyIconTray.Visible = false;
-            NotifyIconTray.Icon = null;
-            Method.ShutProgram(this);
+            // As menu Exit: FormClosing asks about the outbox, FormClosed saves and hides the icon.
+            Close();
         }
 
         private void TrayToolStripMenuItemShowSmsCenterNewSms_Click(object sender, EventArgs e)

@@ -1071,22 +1071,22 @@ namespace SMSCenter
                     }
                 }
             }
-            // Groups are picked by the highest channel: 1–9 shows group 1, 10–19 shows groups 1
-            // and 2, and 20–29 shows all three. With no channel enabled, or with y at 30, none of
-            // these branches runs and the groups keep their previous visibility.
-            if (y > 0 && y < 10)
+            // Groups are picked by the highest channel: 1–10 shows group 1, 11–20 shows groups 1
+            // and 2, and 21–30 shows all three. With no channel enabled none of these branches
+            // runs and the groups keep their previous visibility.
+            if (y > 0 && y < 11)
             {
                 Main.ToolStripMenuItemSingleChannel1.Visible = true;
                 Main.ToolStripMenuItemSingleChannel2.Visible = false;
                 Main.ToolStripMenuItemSingleChannel3.Visible = false;
             }
-            else if (y > 9 && y < 20)
+            else if (y > 10 && y < 21)
             {
                 Main.ToolStripMenuItemSingleChannel1.Visible = true;
                 Main.ToolStripMenuItemSingleChannel2.Visible = true;
                 Main.ToolStripMenuItemSingleChannel3.Visible = false;
             }
-            else if (y > 19 && y < 30)
+            else if (y > 20 && y < 31)
             {
                 Main.ToolStripMenuItemSingleChannel1.Visible = true;
                 Main.ToolStripMenuItemSingleChannel2.Visible = true;
@@ -1928,9 +1928,7 @@ namespace SMSCenter
                         Main.DataGridView1.Columns.Add("ColumnInvisibleCount", "");
                         Main.DataGridView1.Columns[2].Visible = false;
                         
-                        // The loop bound is Drafts.Length / 2 while Contacts is indexed, so this
-                        // relies on both arrays having the same row count.
-                        for(int a=0; a < (Main.Drafts.Length / 2); a++)
+                        for(int a=0; a < (Main.Contacts.Length / 2); a++)
 	                    {
                             if (Main.Contacts[a, 0] == "")
                             {
@@ -2395,6 +2393,7 @@ namespace SMSCenter
                 Comm.CloseSock(Main);
             }
             Main.ProgressBar1.Visible = false;
+            BackupOutbox(Main);
             Main.ButtonAllSendAndReceive.Enabled = true;
             // The received view is shown afterwards, so new messages are visible.
             Meth.LoadDataGridView(2, Main);
@@ -2447,8 +2446,10 @@ namespace SMSCenter
                 if (Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[0], Main, ref SmsCenterInformation) == false)
                 {
                     MessageBox.Show(SmsCenterInformation, "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    // When the connection fails, the method returns before the timer is restarted,
-                    // so automatic receive stays stopped after this call.
+                    if (Main.AutomaticReceive > 0) //> Start AutomaticReceive--Timer
+                    {
+                        Main.TimerReceive.Start();
+                    }
                     return;
                 }
             }
@@ -2457,6 +2458,10 @@ namespace SMSCenter
                 if (Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[Channel - 1], Main, ref SmsCenterInformation) == false)
                 {
                     MessageBox.Show(SmsCenterInformation, "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (Main.AutomaticReceive > 0) //> Start AutomaticReceive--Timer
+                    {
+                        Main.TimerReceive.Start();
+                    }
                     return;
                 }
             }
@@ -2512,6 +2517,10 @@ namespace SMSCenter
                 if (Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[0], Main, ref SmsCenterInformation) == false)
                 {
                     MessageBox.Show(SmsCenterInformation, "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (Main.AutomaticReceive > 0) //> Start AutomaticReceive--Timer
+                    {
+                        Main.TimerReceive.Start();
+                    }
                     return;
                 }
             }
@@ -2521,6 +2530,10 @@ namespace SMSCenter
                 if (Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[Channel - 1], Main, ref SmsCenterInformation) == false)
                 {
                     MessageBox.Show(SmsCenterInformation, "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (Main.AutomaticReceive > 0) //> Start AutomaticReceive--Timer
+                    {
+                        Main.TimerReceive.Start();
+                    }
                     return;
                 }
             }
@@ -2543,6 +2556,7 @@ namespace SMSCenter
                 }
             }
             Comm.CloseSock(Main);
+            BackupOutbox(Main);
             if (Sent)
             {
                 MessageBox.Show(Main.LanguageFile[65], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -2630,6 +2644,7 @@ namespace SMSCenter
                 Comm.CloseSock(Main);
             }
             Main.ProgressBar1.Visible = false;
+            BackupOutbox(Main);
             LoadDataGridView(3,Main);
             if (Main.AutomaticReceive > 0) //> Start AutomaticReceive--Timer
             {
@@ -2750,11 +2765,9 @@ namespace SMSCenter
             A.ShowDialog();
         }
         /// <summary>
-        /// Normalizes a number to "+" form. A leading InternationalPrefix has its first two
-        /// characters replaced by "+", and a leading NationalPrefix has its first character
-        /// replaced by "+" and CountryCode. For example, "0171…" with a national prefix of "0" and
-        /// country code "49" gives "+49171…". The international branch always cuts 2 characters,
-        /// whatever the prefix length.
+        /// Normalizes a number to "+" form. A leading InternationalPrefix is replaced by "+", and
+        /// a leading NationalPrefix is replaced by "+" and CountryCode. For example, "0171…" with
+        /// a national prefix of "0" and country code "49" gives "+49171…".
         /// </summary>
         public string ConvertToInternationalNumber(string Number, MainForm Main)
         {
@@ -2765,11 +2778,11 @@ namespace SMSCenter
             }
             else if (Number.StartsWith(Main.InternationalPrefix))
             {
-                a = "+" + Number.Substring(2);
+                a = "+" + Number.Substring(Main.InternationalPrefix.Length);
             }
             else if (Number.StartsWith(Main.NationalPrefix))
             {
-                a = "+" + Main.CountryCode + Number.Substring(1);
+                a = "+" + Main.CountryCode + Number.Substring(Main.NationalPrefix.Length);
             }
             else
             {
@@ -3714,14 +3727,14 @@ namespace SMSCenter
                         {
                             Open = Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[0], Main, ref SmsCenterInformation);
                             Channel = a + 1;
-                            AskForChannel = true;
+                            AskForChannel = Open;
                             break;
                         }
                         else if (Main.AsSmsServerMode == 2)
                         {
                             Open = Comm.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[a], Main, ref SmsCenterInformation);
                             Channel = a + 1;
-                            AskForChannel = true;
+                            AskForChannel = Open;
                             break;
                         }
                     }

@@ -30,6 +30,8 @@ namespace SMSCenter
         {
             InitializeComponent();
             Main = X;
+            // Change tells the caller that this dialog saved; closing it any other way is Cancel.
+            Main.Change = false;
             LabelTextfields(Main);
         }
 
@@ -237,6 +239,8 @@ namespace SMSCenter
                 }
 
                 bool ConnectionSuccessful = true;
+                // "< automatic >" moves the round robin on at each call, so the channel is taken once.
+                string ChannelNumber = Method.ConvertChannelNameToChannelNumber(ComboBoxVia.Text, Main);
 
                 // Mode 1 uses the first port for every channel. Mode 2 uses the selected channel's
                 // port; channel numbers start at 1, so 1 maps to index 0. Any other mode opens
@@ -250,7 +254,7 @@ namespace SMSCenter
                 }
                 else if (Main.AsSmsServerMode == 2)
                 {
-                    int Channel = Convert.ToInt32(Method.ConvertChannelNameToChannelNumber(ComboBoxVia.Text, Main));
+                    int Channel = Convert.ToInt32(ChannelNumber);
                     if (!(ConnectionSuccessful = ComMethod.OpenSock(Main.AsIpAddress, Main.AsChannelIpPorts[Channel - 1], Main, ref ErrorMessage)))
                     {
                         MessageBox.Show(ErrorMessage + "\r\n\r\n" + Main.LanguageFile[92], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -289,11 +293,11 @@ namespace SMSCenter
                     // failure loop below neither reports it nor queues it again.
                     if (!ConnectionSuccessful)
                     {
-                        Method.FillInOutbox(Main, TextMessage2, Method.ConvertChannelNameToChannelNumber(ComboBoxVia.Text, Main), Method.ConvertToInternationalNumber(Numbers[i1], Main), "");
+                        Method.FillInOutbox(Main, TextMessage2, ChannelNumber, Method.ConvertToInternationalNumber(Numbers[i1], Main), "");
                         Numbers[i1] = "true";
                         continue;
                     }
-                    if (ComMethod.SendSms(Main, TextMessage2, Method.ConvertChannelNameToChannelNumber(ComboBoxVia.Text, Main), Method.ConvertToInternationalNumber(Numbers[i1], Main), ""))
+                    if (ComMethod.SendSms(Main, TextMessage2, ChannelNumber, Method.ConvertToInternationalNumber(Numbers[i1], Main), ""))
                     {
                         // "true" in a slot marks a number as handled. Every slot not marked is
                         // reported and queued in the outbox.
@@ -305,7 +309,7 @@ namespace SMSCenter
                     if (Numbers[i] != "true")
                     {
                         MessageBox.Show(Main.LanguageFile[46] + " " + Main.LanguageFile[7] + ": " + Numbers[i] + "\r\n" + Main.LanguageFile[8] + "!\r\n\r\n" + Main.LanguageFile[92], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        Method.FillInOutbox(Main, TextMessage2, Method.ConvertChannelNameToChannelNumber(ComboBoxVia.Text, Main), Method.ConvertToInternationalNumber(Numbers[i], Main), "");
+                        Method.FillInOutbox(Main, TextMessage2, ChannelNumber, Method.ConvertToInternationalNumber(Numbers[i], Main), "");
                     }
                 }
                 Main.SmsText = "";
@@ -331,10 +335,7 @@ namespace SMSCenter
         {
             // Shows the bytes left, e.g. 150/160 after 10 bytes.
             LabelLength.Text = Convert.ToString(AllowedTextLength - CheckTextLength(TextBoxSmsText.Text)) + "/" + Convert.ToString(AllowedTextLength);
-            if (TextBoxSmsText.Text != "" && TextBoxRecipient.Text != "")
-            {
-                ButtonSendSms.Enabled = true;
-            }
+            ButtonSendSms.Enabled = Main.UseAsDraft || (TextBoxSmsText.Text != "" && TextBoxRecipient.Text != "");
             // Pasted text bypasses KeyPress and is cut back here in steps of 1000, 100, 10 and 1
             // characters to cut long overflows quickly. Each Text assignment raises TextChanged
             // again, which trims as well.
@@ -383,11 +384,8 @@ namespace SMSCenter
 
         private void TextBoxRecipient_TextChanged(System.Object sender, System.EventArgs e)
         {
-            // Send is only ever enabled here, never disabled again.
-            if (TextBoxSmsText.Text != "" && TextBoxRecipient.Text != "")
-            {
-                ButtonSendSms.Enabled = true;
-            }
+            // Send needs both fields; a draft may be saved with either empty.
+            ButtonSendSms.Enabled = Main.UseAsDraft || (TextBoxSmsText.Text != "" && TextBoxRecipient.Text != "");
         }
 
         private void ButtonAddContact_Click(System.Object sender, System.EventArgs e)
@@ -400,7 +398,7 @@ namespace SMSCenter
         }
 
         /// <summary>
-        /// Keeps every number terminated by ';': "111;" plus 222 gives "111; 222;".
+        /// Keeps every number terminated by ';': "111;" plus 222 gives "111;222;".
         /// </summary>
         public void FillInRecipiant(string Number)
         {
@@ -410,11 +408,11 @@ namespace SMSCenter
                 {
                     if (TextBoxRecipient.Text.EndsWith(";"))
                     {
-                        TextBoxRecipient.Text = TextBoxRecipient.Text + " " + Number + ";";
+                        TextBoxRecipient.Text = TextBoxRecipient.Text + Number + ";";
                     }
                     else
                     {
-                        TextBoxRecipient.Text = TextBoxRecipient.Text + "; " + Number + ";";
+                        TextBoxRecipient.Text = TextBoxRecipient.Text + ";" + Number + ";";
                     }
                 }
                 else

@@ -128,7 +128,7 @@ namespace SMSCenter
             // The highest enabled index can grow to 29 at most, so at most 30 channels exist. At
             // the limit, clicking Add changes nothing.
             if (EnabledChannel < 29)
-                Main.AsChannelEnabled[EnabledChannel + 1] = true;
+                Main.AsChannelEnabled[++EnabledChannel] = true;
             LoadDataGridViewSmsChannel();
             Main.AmountOfEnabledChannel = EnabledChannel + 1;
         }

@@ -65,7 +65,7 @@ namespace SMSCenter
                             Drafts[SelectedRow, 1] = null;
                         }
                         Method.LoadDataGridView(CurrentDataGridView, this);
-                        Method.BackupTrashObjects(this);
+                        Method.BackupDrafts(this);
                     }
                     else if ((e.ClickedItem.Text == LanguageFile[69]))
                     {
@@ -464,6 +464,7 @@ namespace SMSCenter
                         TrashObjects[SelectedRow, 5] = null;
                         DataGridView1.Rows.Remove(DataGridView1.CurrentRow);
                         TextBoxMessageText.Text = "";
+                        Method.BackupTrashObjects(this);
                     }
                     break;
             }

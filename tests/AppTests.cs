@@ -139,20 +139,25 @@ namespace SMSCenter.Tests
             }
         }
 
+        static void Minimize(MainForm Main)
+        {
+            Main.Show();
+            Main.WindowState = FormWindowState.Minimized;
+            // the window manager iconifies the window, then Resize hides it
+            for (int i = 0; i < 40 && Main.Visible; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
         [Fact]
         public void MinimizeGoesToTheTrayAndDoubleClickBringsItBack()
         {
             using (TestHost Host = new TestHost())
             {
                 MainForm Main = Host.Main;
-                Main.Show();
-                Main.WindowState = FormWindowState.Minimized;
-                // the window manager iconifies the window, then Resize hides it
-                for (int i = 0; i < 40 && Main.Visible; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(50);
-                }
+                Minimize(Main);
                 Assert.False(Main.Visible);
                 Assert.True(MainForm.NotifyIconTray.Visible);
                 Assert.Equal(1, Main.TrayIcon);
@@ -206,11 +211,13 @@ namespace SMSCenter.Tests
             {
                 MainForm Main = Host.Main;
                 Main.Method.FillInOutbox(Main, "Offen", "1", "0301", "");
-                FormClosingEventArgs e = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Minimize(Main);
                 Host.Answer = DialogResult.No;
-                Host.Run(() => TestHost.Call(Main, "MainForm_FormClosing", Main, e));
-                Assert.True(e.Cancel);
+                Host.Handler("TrayToolStripMenuItemExitSmsCenter_Click");
                 Assert.Equal("There are unsent messages in the outbox.\r\n\r\nExit anyway?", Host.Boxes.Single());
+                // still reachable from its tray icon
+                Assert.False(Main.IsDisposed);
+                Assert.True(MainForm.NotifyIconTray.Visible);
             }
         }
 

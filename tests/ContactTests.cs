@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -50,11 +51,23 @@ namespace SMSCenter.Tests
                 Assert.Equal("Change contact|Anna", Shown);
                 Assert.Equal(new[] { "Anna B" }, Enumerable.Range(0, 3).Select(i => Main.Contacts[i, 0]).Where(n => !string.IsNullOrEmpty(n)));
 
+                // the title bar's X is Cancel, also after a saved change
+                Host.Select(0);
+                Host.OnDialog<Contact>(d => d.Close());
+                Host.Handler("ButtonMiddle_Click");
+                Assert.Equal("Anna B", Main.DataGridView1.Rows[0].Cells[0].Value);
+
                 Host.Select(0);
                 Host.Answer = DialogResult.Yes;
                 Host.Handler("ToolStripMenuItemDeleteContact_Click");
                 Assert.Equal(0, Main.DataGridView1.Rows.Count);
                 Assert.All(Enumerable.Range(0, 3), i => Assert.True(string.IsNullOrEmpty(Main.Contacts[i, 0])));
+                Assert.DoesNotContain("Anna", File.ReadAllText(Host.File("Contacts.txt"), System.Text.Encoding.Default));
+
+                // the address book holds 10000 contacts, all of them shown
+                Main.Contacts[1500, 0] = "Zora";
+                Host.Open("Contacts");
+                Assert.Equal("Zora", Main.DataGridView1.Rows[0].Cells[0].Value);
             }
         }
 
@@ -92,20 +105,24 @@ namespace SMSCenter.Tests
             {
                 MainForm Main = Host.Main;
                 Main.Method.FillInContacts(Main, "Anna", "0301");
+                Main.Method.FillInContacts(Main, "Berta", "0302");
                 string Recipient = null;
+                Queue<string> Picks = new Queue<string>(new[] { "Anna - 0301", "Berta - 0302" });
                 Host.OnDialog<AddRecipiant>(d =>
                 {
-                    d.ComboBoxRecipiants.Text = "Anna - 0301";
+                    d.ComboBoxRecipiants.Text = Picks.Dequeue();
                     TestHost.Click(d, "ButtonOK");
                 });
                 Host.OnDialog<NewSms>(d =>
                 {
                     TestHost.Click(d, "ButtonAddContact");
+                    TestHost.Click(d, "ButtonAddContact");
                     Recipient = TestHost.Get<TextBox>(d, "TextBoxRecipient").Text;
                     TestHost.Click(d, "ButtonCancel");
                 });
                 Host.Run(() => Main.Method.NewSms(Main));
-                Assert.Equal("0301;", Recipient);
+                // the recipient check takes the picked numbers as they stand
+                Assert.Equal("0301;0302;", Recipient);
 
                 Host.Open("Contacts");
                 Host.Select(0);
@@ -115,7 +132,7 @@ namespace SMSCenter.Tests
                     TestHost.Click(d, "ButtonCancel");
                 });
                 Host.ContextMenu("Send SMS to contact");
-                Assert.Equal("0301", Recipient);
+                Assert.Equal(Main.DataGridView1.Rows[0].Cells[1].Value, Recipient);
             }
         }
     }

@@ -45,6 +45,8 @@ namespace SMSCenter.Tests
             }
             catch (SocketException) { }
             catch (ObjectDisposedException) { }
+            // stopped before the thread got to listen
+            catch (InvalidOperationException) { }
         }
 
         void Serve(Socket Client)

@@ -1,5 +1,7 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Text;
 using System.Windows.Forms;
 using Xunit;
 
@@ -88,6 +90,19 @@ namespace SMSCenter.Tests
                 Assert.Equal("Geändert", Main.Drafts[1, 1]);
                 Assert.True(string.IsNullOrEmpty(Main.Drafts[0, 1]));
                 Assert.Equal(1, Main.DataGridView1.Rows.Count);
+                Assert.DoesNotContain("Entwurf", File.ReadAllText(Host.File("Drafts.txt"), Encoding.Default));
+
+                // the title bar's X is Cancel, also after a saved edit
+                Host.Select(0);
+                Host.OnDialog<NewSms>(d => d.Close());
+                Host.Handler("ButtonMiddle_Click");
+                Assert.Equal("Geändert", Main.Drafts[1, 1]);
+
+                Host.Select(0);
+                Host.Answer = DialogResult.No;
+                Host.Handler("ButtonRight_Click");
+                Assert.Equal(1, Main.DataGridView1.Rows.Count);
+                Assert.True(TestHost.Get<Button>(Main, "ButtonRight").Enabled);
 
                 Host.Select(0);
                 Host.OnDialog<NewSms>(d => TestHost.Click(d, "ButtonSendSms"));
@@ -140,6 +155,7 @@ namespace SMSCenter.Tests
                 Host.Select(0);
                 Host.Handler("ToolStripMenuItemDelete_Click");
                 Assert.Null(Main.ReceivedObjects[1, 2]);
+                Assert.DoesNotContain("Zweite", File.ReadAllText(Host.File("ReceivedObjects.txt"), Encoding.Default));
                 Assert.Equal("Inbox (1)", Main.TreeView1.Nodes[1].Text);
                 Assert.Equal(new[] { "Zweite", "1" }, new[] { Main.TrashObjects[0, 0], Main.TrashObjects[0, 5] });
 
@@ -147,6 +163,7 @@ namespace SMSCenter.Tests
                 Host.Select(0);
                 Host.Handler("ButtonMiddle_Click");
                 Assert.Null(Main.TrashObjects[0, 0]);
+                Assert.DoesNotContain("Zweite", File.ReadAllText(Host.File("TrashObjects.txt"), Encoding.Default));
                 Assert.Contains("Zweite", Enumerable.Range(0, 3).Select(i => Main.ReceivedObjects[i, 2]));
             }
         }

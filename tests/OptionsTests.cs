@@ -24,6 +24,8 @@ namespace SMSCenter.Tests
                 });
                 Host.Handler("ToolStripMenuItemOptions_Click");
 
+                // the channel added can be chosen at once
+                Assert.Equal("3", Main.Method.ConvertChannelNameToChannelNumber("Channel 3", Main));
                 Assert.Equal("Neue SMS", Main.ButtonNewSMS.Text);
                 Assert.Equal("Posteingang", Main.TreeView1.Nodes[1].Text);
                 Assert.Contains(Gateway.Requests, r => r.Contains("DongleRequest:"));

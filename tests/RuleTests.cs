@@ -136,6 +136,9 @@ namespace SMSCenter.Tests
                 Assert.Equal("+4930", Method.ConvertToInternationalNumber("+4930", Main));
                 Assert.Equal("112", Method.ConvertToInternationalNumber("112", Main));
                 Assert.Equal("01711;0302", Method.DeleteSpaceAndSemicolonFromNumber(" 0171 1;0302;"));
+                Main.InternationalPrefix = "011";
+                Assert.Equal("+4930", Method.ConvertToInternationalNumber("0114930", Main));
+                Main.InternationalPrefix = "00";
 
                 Method.FillInContacts(Main, "Anna", "0171 1;");
                 Assert.Equal("Anna", Method.ReplaceNumberToName(Main, "+491711"));
@@ -189,19 +192,26 @@ namespace SMSCenter.Tests
             {
                 MainForm Main = Host.Main;
                 string Cut = null, Left = null;
+                bool SendWithoutRecipient = true;
                 Host.OnDialog<NewSms>(d =>
                 {
                     TextBox Text = TestHost.Get<TextBox>(d, "TextBoxSmsText");
-                    TestHost.Get<TextBox>(d, "TextBoxRecipient").Text = "0171a";
+                    TextBox Recipient = TestHost.Get<TextBox>(d, "TextBoxRecipient");
+                    Recipient.Text = "0171a";
                     Text.Text = new string('x', 170);
                     Cut = Text.Text;
                     Left = TestHost.Get<Label>(d, "LabelLength").Text;
+                    // Send follows both fields
+                    Recipient.Text = "";
+                    SendWithoutRecipient = TestHost.Get<Button>(d, "ButtonSendSms").Enabled;
+                    Recipient.Text = "0171a";
                     TestHost.Click(d, "ButtonSendSms");
                     TestHost.Click(d, "ButtonCancel");
                 });
                 Host.Run(() => Main.Method.NewSms(Main));
                 Assert.Equal(new string('x', 160), Cut);
                 Assert.Equal("0/160", Left);
+                Assert.False(SendWithoutRecipient);
                 Assert.Equal(new[] { "The recipient may hold only digits, + and semicolons." }, Host.Boxes);
                 Assert.Null(Main.Outbox[0, 0]);
             }

@@ -76,6 +76,22 @@ namespace SMSCenter.Tests
         }
 
         [Fact]
+        public void AutomaticChannelIsFiledAsTheChannelSentOn()
+        {
+            using (FakeGateway Gateway = new FakeGateway(Successful))
+            using (TestHost Host = new TestHost(true, Gateway.Port))
+            {
+                // the round robin picks channel 2 first; channel 1's port is closed
+                Host.Main.AsChannelIpPorts[0] = 1;
+                Compose(Host, "0301", "Auto");
+                Host.Run(() => Host.Main.Method.NewSms(Host.Main));
+
+                Assert.Single(Gateway.Requests, r => r.Contains(" SendMessage"));
+                Assert.Equal("Channel 2", Host.Main.SendObjects[0, 1]);
+            }
+        }
+
+        [Fact]
         public void WithoutLicenceNothingIsSent()
         {
             using (FakeGateway Gateway = new FakeGateway(Successful))
@@ -93,6 +109,12 @@ namespace SMSCenter.Tests
                 Assert.Empty(Gateway.Requests);
                 Assert.StartsWith("The licence could not be confirmed.", Host.Boxes.Single());
                 Assert.Null(Host.Main.Outbox[0, 0]);
+
+                // "Send all" keeps the outbox
+                Host.Main.Method.FillInOutbox(Host.Main, "Eins", "1", "+4930111", "");
+                Host.Handler("ToolStripMenuItemAllSend_Click");
+                Assert.Equal("Eins", Host.Main.Outbox[0, 0]);
+                Assert.Null(Host.Main.SendObjects[0, 0]);
             }
         }
 
@@ -197,6 +219,47 @@ namespace SMSCenter.Tests
                 Assert.Null(Host.Main.Outbox[1, 0]);
                 Assert.Equal(new[] { "Eins", "Zwei" }, new[] { Host.Main.SendObjects[0, 0], Host.Main.SendObjects[1, 0] });
                 Assert.Equal("Outbox", Host.Main.TreeView1.Nodes[2].Text);
+                // written at once, so an import answered Yes does not bring them back
+                Assert.DoesNotContain("Eins", File.ReadAllText(Host.File("Outbox.txt"), System.Text.Encoding.Default));
+            }
+        }
+
+        [Fact]
+        public void ChannelGroupsLicenceRetryAndReceiveTimerAfterAFailedConnection()
+        {
+            using (TestHost Host = new TestHost(true))
+            {
+                MainForm Main = Host.Main;
+                // the Send/Receive groups are channels 1-10, 11-20 and 21-30
+                for (int i = 0; i < 30; i++)
+                {
+                    Main.AsChannelEnabled[i] = i < 10;
+                }
+                Main.Method.InitMenuBar(Main);
+                Assert.False(Main.ToolStripMenuItemSingleChannel2.Available);
+                Main.AsChannelEnabled[29] = true;
+                Main.Method.InitMenuBar(Main);
+                Assert.True(Main.ToolStripMenuItemSingleChannel3.Available);
+
+                // a failed single-channel receive or send leaves automatic receive on
+                Main.AutomaticReceive = 5;
+                Host.Handler("ToolStripMenuItemChannelReceive1_Click");
+                Assert.True(Main.TimerReceive.Enabled);
+                Main.TimerReceive.Stop();
+                Host.Handler("ToolStripMenuItemChannelSend1_Click");
+                Assert.True(Main.TimerReceive.Enabled);
+                Main.TimerReceive.Stop();
+
+                // "Try again?" answered Yes tries again, until No
+                int Before = Host.Boxes.Count;
+                Host.Answer = DialogResult.Yes;
+                Timer No = new Timer { Interval = 20 };
+                No.Tick += (s, e) => { if (Host.Boxes.Count > Before) Host.Answer = DialogResult.No; };
+                No.Start();
+                Host.Run(() => Assert.False(Main.Method.CheckDongle(Main)));
+                No.Dispose();
+                Assert.True(Host.Boxes.Count - Before >= 2);
+                Assert.All(Host.Boxes.Skip(Before), b => Assert.EndsWith("Try again?", b));
             }
         }
 

@@ -22,6 +22,9 @@ namespace SMSCenter.Tests
                 Assert.Contains("***** Start Program *****", Trace);
                 Assert.Contains("Load LanguageFile: OK", Trace);
                 Assert.Equal("", Main.SmsText);
+                // defaults where SMS_Center.ini has no entry: receive every 5 minutes, channels 1 and 2
+                Assert.Equal(5, Main.AutomaticReceive);
+                Assert.Equal("2", Main.Method.ConvertChannelNameToChannelNumber("Channel 2", Main));
             }
         }
     }
