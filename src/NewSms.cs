@@ -102,6 +102,9 @@ namespace SMSCenter
             {
                 TextBoxSmsText.Text = Main.SmsText;
             }
+            // The prefill is taken once, so closing with X leaves nothing for the next dialog.
+            Main.SmsText = "";
+            Main.Recipient = "";
             // A draft may be saved before both fields are filled, so the button starts enabled.
             if (Main.UseAsDraft)
             {

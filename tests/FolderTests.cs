@@ -97,6 +97,14 @@ namespace SMSCenter.Tests
                 Host.OnDialog<NewSms>(d => d.Close());
                 Host.Handler("ButtonMiddle_Click");
                 Assert.Equal("Geändert", Main.Drafts[1, 1]);
+                string Prefill = null;
+                Host.OnDialog<NewSms>(d =>
+                {
+                    Prefill = TestHost.Get<TextBox>(d, "TextBoxRecipient").Text + TestHost.Get<TextBox>(d, "TextBoxSmsText").Text;
+                    TestHost.Click(d, "ButtonCancel");
+                });
+                Host.Handler("ButtonLeftLeft_Click");
+                Assert.Equal("", Prefill);
 
                 Host.Select(0);
                 Host.Answer = DialogResult.No;
