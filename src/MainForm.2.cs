@@ -337,6 +337,10 @@ namespace SMSCenter
 				if (Dateiformat != ".SCC")
 				{
 					MessageBox.Show(LanguageFile[77], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+					if (AutomaticReceive > 0)
+					{
+						TimerReceive.Start();
+					}
 					return;
 				}
 				else
@@ -409,11 +413,10 @@ namespace SMSCenter
 		void ToolStripMenuItemReply_Click(System.Object sender, System.EventArgs e)
 		{
 			TimerReceive.Stop();
-			if (CurrentDataGridView == 2)
+			if (CurrentDataGridView == 2 && DataGridView1.SelectedRows.Count > 0)
 			{
 				// Cell 4 of an inbox row holds the ReceivedObjects index. Column 1 there is the
-				// sender, which is passed as the reply recipient. SelectedRows[0] requires a
-				// selected row.
+				// sender, which is passed as the reply recipient.
 				Method.NewReply(this, ReceivedObjects[Convert.ToInt32(DataGridView1.SelectedRows[0].Cells[4].Value), 1]);
 			}
 			if (AutomaticReceive > 0)
@@ -427,7 +430,7 @@ namespace SMSCenter
 		void ToolStripMenuItemTransmit_Click(System.Object sender, System.EventArgs e)
 		{
 			TimerReceive.Stop();
-			if (CurrentDataGridView == 2)
+			if (CurrentDataGridView == 2 && DataGridView1.SelectedRows.Count > 0)
 			{
 				// Column 2 of ReceivedObjects is the message text that is forwarded.
 				Method.NewTransmit(this, ReceivedObjects[Convert.ToInt32(DataGridView1.SelectedRows[0].Cells[4].Value), 2]);
@@ -632,7 +635,7 @@ namespace SMSCenter
 		void ToolStripMenuItemChangeContact_Click(System.Object sender, System.EventArgs e)
 		{
 			TimerReceive.Stop();
-			if (CurrentDataGridView == 5)
+			if (CurrentDataGridView == 5 && DataGridView1.SelectedRows.Count > 0)
 			{
 				// UseToChange marks the contact dialog as an edit for as long as it is open.
 				UseToChange = true;
@@ -650,8 +653,6 @@ namespace SMSCenter
 					Contacts[Nummer, 1] = null;
 					Method.ChangeContact(this, Name, Number);
 				}
-				// With no row selected, Name and Number are empty strings, and FillInContacts is
-				// still called with them.
 				if (Change == false)
 				{
 					Method.FillInContacts(this, Name, Number);
@@ -670,12 +671,11 @@ namespace SMSCenter
 		void ToolStripMenuItemDeleteContact_Click(System.Object sender, System.EventArgs e)
 		{
 			TimerReceive.Stop();
-			if (CurrentDataGridView == 5)
+			if (CurrentDataGridView == 5 && DataGridView1.SelectedRows.Count > 0)
 			{
 				if (MessageBox.Show(LanguageFile[27] + "?", "SMS Center", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
-					// Cell 2 holds the Contacts index. This reads SelectedRows[0] without checking
-					// whether a row is selected.
+					// Cell 2 holds the Contacts index.
 					int Nummer = Convert.ToInt32(DataGridView1.SelectedRows[0].Cells[2].Value);
 					Contacts[Nummer, 0] = null;
 					Contacts[Nummer, 1] = null;

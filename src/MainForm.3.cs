@@ -639,8 +639,9 @@ namespace SMSCenter
                 {
                     File.Delete(fiFile.DirectoryName + "\\" + fiFile.Name);
                 }
-                // ReadAllBytes throws if Contacts.txt does not exist yet, for example before the
-                // first save.
+                // Before the first save Contacts.txt does not exist yet; it is written first.
+                if (!File.Exists(UserDataPath + "\\" + "Contacts.txt"))
+                    Method.BackupContacts(this);
                 byte[] uaBytes = File.ReadAllBytes(UserDataPath + "\\" + "Contacts.txt");
                 File.WriteAllBytes(fiFile.DirectoryName + "\\" + fiFile.Name, uaBytes);
             }
@@ -669,6 +670,8 @@ namespace SMSCenter
                 {
                     File.Delete(fiFile.DirectoryName + "\\" + fiFile.Name);
                 }
+                if (!File.Exists(UserDataPath + "\\" + "Drafts.txt"))
+                    Method.BackupDrafts(this);
                 byte[] uaBytes = File.ReadAllBytes(UserDataPath + "\\" + "Drafts.txt");
                 File.WriteAllBytes(fiFile.DirectoryName + "\\" + fiFile.Name, uaBytes);
             }
@@ -697,6 +700,8 @@ namespace SMSCenter
                 {
                     File.Delete(fiFile.DirectoryName + "\\" + fiFile.Name);
                 }
+                if (!File.Exists(UserDataPath + "\\" + "SendObjects.txt"))
+                    Method.BackupSendObjects(this);
                 byte[] uaBytes = File.ReadAllBytes(UserDataPath + "\\" + "SendObjects.txt");
                 File.WriteAllBytes(fiFile.DirectoryName + "\\" + fiFile.Name, uaBytes);
             }
@@ -725,6 +730,8 @@ namespace SMSCenter
                 {
                     File.Delete(fiFile.DirectoryName + "\\" + fiFile.Name);
                 }
+                if (!File.Exists(UserDataPath + "\\" + "ReceivedObjects.txt"))
+                    Method.BackupReceivedObjects(this);
                 byte[] uaBytes = File.ReadAllBytes(UserDataPath + "\\" + "ReceivedObjects.txt");
                 File.WriteAllBytes(fiFile.DirectoryName + "\\" + fiFile.Name, uaBytes);
             }
@@ -788,6 +795,10 @@ namespace SMSCenter
                 if (Ending != ".SCP")
                 {
                     MessageBox.Show(LanguageFile[108], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (AutomaticReceive > 0)
+                    {
+                        TimerReceive.Start();
+                    }
                     return;
                 }
 
@@ -894,6 +905,10 @@ namespace SMSCenter
                 if (Ending != ".SCD")
                 {
                     MessageBox.Show(LanguageFile[107], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    if (AutomaticReceive > 0)
+                    {
+                        TimerReceive.Start();
+                    }
                     return;
                 }
 

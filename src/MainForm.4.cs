@@ -42,6 +42,10 @@ namespace SMSCenter
                 if (file != ".SCS")
                 {
                     MessageBox.Show(LanguageFile[109],"SMS Center",MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (AutomaticReceive > 0)
+                    {
+                        TimerReceive.Start();
+                    }
                     return;
                 }
 
@@ -168,6 +172,10 @@ namespace SMSCenter
                 if (file != ".SCR")
                 {
                     MessageBox.Show(LanguageFile[109],"SMS Center",MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    if (AutomaticReceive > 0)
+                    {
+                        TimerReceive.Start();
+                    }
                     return;
                 }
 
@@ -581,7 +589,7 @@ namespace SMSCenter
                     }
                     Message = Message + "%0a" + LanguageFile[40] + ": " + ReceivedObjects[i, 0] + "%0a%0a";
                     Message = Message + "---%0a%0a";
-                    Message = Message + ReceivedObjects[i, 2];
+                    Message = Message + Uri.EscapeDataString(ReceivedObjects[i, 2]);
 
                     // replace blanks with url .eml blank sign
                     for (int n=0; n < Subject.Length; n++)
@@ -635,7 +643,7 @@ namespace SMSCenter
                     }
                     Message = Message + "%0a" + LanguageFile[50] + ": " + SendObjects[i, 4] + "%0a%0a";
                     Message = Message + "---%0a%0a";
-                    Message = Message + SendObjects[i, 0];
+                    Message = Message + Uri.EscapeDataString(SendObjects[i, 0]);
 
                     // replace blanks with url .eml blank sign
                     for (int n = 0; n < Subject.Length; n++)

@@ -2058,7 +2058,7 @@ namespace SMSCenter
                                 }
                                 else
                                 {
-                                    Main.DataGridView1.Rows[Row - 1].Cells[2].Value = "";
+                                    Main.DataGridView1.Rows[Row - 1].Cells[1].Value = "";
                                 }
                                 Main.DataGridView1.Rows[Row - 1].Cells[3].Value = Meth.ReplaceLineFeedToSpace(Main.TrashObjects[a, 0]);
                                 Main.DataGridView1.Rows[Row - 1].Cells[4].Value = (a);
@@ -2821,7 +2821,7 @@ namespace SMSCenter
             {
                 // The search wraps around from channel 0. When none qualifies, LastChannel keeps
                 // its old value.
-                for (int x = 0; x < Main.AmountOfEnabledChannel + 1; x ++)
+                for (int x = 0; x < Main.AmountOfEnabledChannel; x ++)
                 {
                     if (Main.AsChannelEnabled[x] && Main.ChannelSend[x])
                     {

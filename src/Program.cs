@@ -28,7 +28,9 @@ namespace SMSCenter
             // menu is not left drawn behind the dialog.
             DataGridViewContextMenuStrip.Close();
             Application.DoEvents();
-            switch (CurrentDataGridView)
+            // Every item works on the selected row; with none (a right click on empty space
+            // clears it) no branch runs.
+            switch (DataGridView1.SelectedRows.Count > 0 ? CurrentDataGridView : 0)
             {
                 case 1:
                     if ((e.ClickedItem.Text == LanguageFile[70]))
@@ -173,12 +175,12 @@ namespace SMSCenter
                         }
                         eMailBody = eMailBody + "%0a" + LanguageFile[40] + ": " + ReceivedObjects[SelectedRow, 0] + "%0a%0a";
                         eMailBody = eMailBody + "---%0a%0a";
-                        eMailBody = eMailBody + ReceivedObjects[SelectedRow, 2];
+                        eMailBody = eMailBody + Uri.EscapeDataString(ReceivedObjects[SelectedRow, 2]);
                         // Each space becomes "%20" and the scan restarts from index 1, since i is
                         // set to 0 and then incremented; the loop bound is re-read each pass
                         // because the string grows by two characters per replacement. Example:
-                        // "SMS Center" becomes "SMS%20Center". Only spaces are encoded; other
-                        // characters pass through as they are.
+                        // "SMS Center" becomes "SMS%20Center". The message text is escaped as a
+                        // whole before, so its &, #, % and line breaks reach the mail client.
                         for (var i = 0; i < System.Convert.ToInt32(eMailSubject.Length); i++)
                         {
                             if (eMailSubject.Substring(System.Convert.ToInt32(i), 1) == " ")
@@ -322,7 +324,7 @@ namespace SMSCenter
                         }
                         eMailBody = eMailBody + "%0a" + LanguageFile[50] + ": " + SendObjects[SelectedRow, 4] + "%0a%0a";
                         eMailBody = eMailBody + "---%0a%0a";
-                        eMailBody = eMailBody + SendObjects[SelectedRow, 0];
+                        eMailBody = eMailBody + Uri.EscapeDataString(SendObjects[SelectedRow, 0]);
                         for (var i = 0; i < System.Convert.ToInt32(eMailSubject.Length); i++)
                         {
                             if (eMailSubject.Substring(System.Convert.ToInt32(i), 1) == " ")
@@ -391,8 +393,7 @@ namespace SMSCenter
                             Method.ChangeContact(this, TempName, TempNumber);
                         }
                         // When the dialog made no change the old name and number are written back,
-                        // so cancelling does not lose the contact. With no selected row this adds
-                        // an entry with empty name and number.
+                        // so cancelling does not lose the contact.
                         if ((Change == false))
                         {
                             Method.FillInContacts(this, TempName, TempNumber);

@@ -61,6 +61,10 @@ namespace SMSCenter.Tests
                 Host.Answer = DialogResult.Yes;
                 Host.Handler("ToolStripMenuItemDeleteContact_Click");
                 Assert.Equal(0, Main.DataGridView1.Rows.Count);
+                // with none selected, Delete asks nothing
+                int Asked = Host.Boxes.Count;
+                Host.Handler("ToolStripMenuItemDeleteContact_Click");
+                Assert.Equal(Asked, Host.Boxes.Count);
                 Assert.All(Enumerable.Range(0, 3), i => Assert.True(string.IsNullOrEmpty(Main.Contacts[i, 0])));
                 Assert.DoesNotContain("Anna", File.ReadAllText(Host.File("Contacts.txt"), System.Text.Encoding.Default));
 

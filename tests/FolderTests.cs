@@ -139,6 +139,15 @@ namespace SMSCenter.Tests
                     Text = TestHost.Get<TextBox>(d, "TextBoxSmsText").Text;
                     TestHost.Click(d, "ButtonCancel");
                 });
+                // with no row selected, Reply and Forward open nothing and receiving goes on
+                Host.Main.AutomaticReceive = 5;
+                Host.Handler("ToolStripMenuItemReply_Click");
+                Host.Handler("ToolStripMenuItemTransmit_Click");
+                Host.ContextMenu("Reply");
+                Assert.Null(Text);
+                Assert.True(Host.Main.TimerReceive.Enabled);
+                Host.Main.TimerReceive.Stop();
+
                 Host.Select(1);
                 Host.Handler("ButtonLeft_Click");
                 Assert.Equal("+4917100001", Recipient);
