@@ -45,8 +45,6 @@ namespace SMSCenter
 
         private void ButtonOK_Click(object sender, EventArgs e)
         {
-            NewSms newSms = new NewSms(Main);
-
             for (int a = 0; a < Main.Contacts.Length / 2; a++)
             {
                 // Matches on the same "name - number" text the list shows; text typed by hand that

@@ -630,7 +630,7 @@ namespace SMSCenter
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string sFile = saveFileDialog.FileName.ToString();
+                string sFile = saveFileDialog.FileName;
                 FileInfo fiFile = new FileInfo(sFile);
 
                 // The target is deleted first so the copy never mixes with an older file of the
@@ -663,7 +663,7 @@ namespace SMSCenter
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string sFile = saveFileDialog.FileName.ToString();
+                string sFile = saveFileDialog.FileName;
                 FileInfo fiFile = new FileInfo(sFile);
 
                 if (File.Exists(fiFile.DirectoryName + "\\" + fiFile.Name))
@@ -693,7 +693,7 @@ namespace SMSCenter
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string sFile = saveFileDialog.FileName.ToString();
+                string sFile = saveFileDialog.FileName;
                 FileInfo fiFile = new FileInfo(sFile);
 
                 if (File.Exists(fiFile.DirectoryName + "\\" + fiFile.Name))
@@ -723,7 +723,7 @@ namespace SMSCenter
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string sFile = saveFileDialog.FileName.ToString();
+                string sFile = saveFileDialog.FileName;
                 FileInfo fiFile = new FileInfo(sFile);
 
                 if (File.Exists(fiFile.DirectoryName + "\\" + fiFile.Name))
@@ -753,7 +753,7 @@ namespace SMSCenter
 
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                string sFile = saveFileDialog.FileName.ToString();
+                string sFile = saveFileDialog.FileName;
                 FileInfo fiFile = new FileInfo(sFile);
 
                 if (File.Exists(fiFile.DirectoryName + "\\" + fiFile.Name))

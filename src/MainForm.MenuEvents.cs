@@ -305,7 +305,7 @@ namespace SMSCenter
 			SaveFileDialog.AddExtension = true;
 			if (SaveFileDialog.ShowDialog() == DialogResult.OK)
 			{
-				string DateiName = SaveFileDialog.FileName.ToString();
+				string DateiName = SaveFileDialog.FileName;
 				FileInfo FiDa = new FileInfo(DateiName);
 				// Removes any existing file of that name first, so the copy of SMS_Center.ini
 				// below replaces it completely.

@@ -164,7 +164,6 @@ namespace SMSCenter
                 this.Close();
             else
                 MessageBox.Show(Main.LanguageFile[86] + "\r\n\r\n" + Main.LanguageFile[87], "SMS Center", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            new Methodes();
         }
 
         private void ComboBoxAvailableLanguages_SelectedIndexChanged(object sender, EventArgs e)

@@ -42,8 +42,7 @@ namespace SMSCenter
                         SelectedRow = Convert.ToInt32(DataGridView1.SelectedRows[0].Cells[2].Value);
                         SmsText = Method.ReplaceLineFeedToCarriageReturnLineFeed(Drafts[SelectedRow, 1]);
                         Recipient = Drafts[SelectedRow, 0];
-                        var _with2 = new NewSms(this);
-                        _with2.ShowDialog();
+                        new NewSms(this).ShowDialog();
                         Method.LoadDataGridView(CurrentDataGridView, this);
                     }
                     else if ((e.ClickedItem.Text == LanguageFile[44]))
@@ -55,8 +54,7 @@ namespace SMSCenter
                         UseAsDraft = true;
                         SmsText = Method.ReplaceLineFeedToCarriageReturnLineFeed(Drafts[SelectedRow, 1]);
                         Recipient = Drafts[SelectedRow, 0];
-                        var _with3 = new NewSms(this);
-                        _with3.ShowDialog();
+                        new NewSms(this).ShowDialog();
                         Method.LoadDataGridView(CurrentDataGridView, this);
                         UseAsDraft = false;
                         // Change is set by the dialog; the draft is cleared from the array only
