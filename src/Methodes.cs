@@ -115,9 +115,9 @@ namespace SMSCenter
         {
             Library Lib = new Library();
             string[] a;
-            string WriteAll;
+            string FileContent;
             int Length;
-            uint Line;
+            uint RecordLength;
             Int32 z;
             Int32 z2;
             //---------------------------
@@ -130,17 +130,17 @@ namespace SMSCenter
                 // The bytes are decoded with Encoding.Default, the same encoding the Backup
                 // methods use to write. Lengths are counted in characters of that single-byte
                 // decoding.
-                WriteAll = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\SendObjects.txt"));
+                FileContent = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\SendObjects.txt"));
                 z = 0;
                 z2 = 0;
-                while (z < WriteAll.Length)
+                while (z < FileContent.Length)
                 {
                     // The 4-byte header is the record length. For example, a header giving 12
                     // means the next 12 characters are one record, and the next header starts 4 +
                     // 12 = 16 characters later.
-                    Line = Lib.LittleEndianStringToLongWord(WriteAll.Substring(z, 4));
-                    a[z2] = WriteAll.Substring(z + 4, Convert.ToInt32(Line));
-                    z = z + Convert.ToInt32(Line) + 4;
+                    RecordLength = Lib.LittleEndianStringToLongWord(FileContent.Substring(z, 4));
+                    a[z2] = FileContent.Substring(z + 4, Convert.ToInt32(RecordLength));
+                    z = z + Convert.ToInt32(RecordLength) + 4;
                     z2 = z2 + 1;
                 }
                 // Every row is parsed, including empty records. An empty row was written as
@@ -172,9 +172,9 @@ namespace SMSCenter
             //---------------------------
             //>Load ReadObject
             string[] a2;
-            string WriteAll2;
+            string FileContent2;
             int Length2;
-            uint Line2;
+            uint RecordLength2;
             Int32 x;
             Int32 x2;
 
@@ -182,14 +182,14 @@ namespace SMSCenter
             {
                 // ReceivedObjects has 4 columns per row, so Length / 4 gives the row count.
                 a2 = new string[Main.ReceivedObjects.Length / 4];
-                WriteAll2 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\ReceivedObjects.txt"));
+                FileContent2 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\ReceivedObjects.txt"));
                 x = 0; 
                 x2 = 0;
-                while (x < WriteAll2.Length)
+                while (x < FileContent2.Length)
                 {
-                    Line2 = Lib.LittleEndianStringToLongWord(WriteAll2.Substring(x, 4));
-                    a2[x2] = WriteAll2.Substring(x + 4, Convert.ToInt32(Line2));
-                    x = x + Convert.ToInt32(Line2) + 4;
+                    RecordLength2 = Lib.LittleEndianStringToLongWord(FileContent2.Substring(x, 4));
+                    a2[x2] = FileContent2.Substring(x + 4, Convert.ToInt32(RecordLength2));
+                    x = x + Convert.ToInt32(RecordLength2) + 4;
                     x2 = x2 + 1;
                 }
                 for (int cz = 0; cz < Main.ReceivedObjects.Length / 4; cz ++)
@@ -212,9 +212,9 @@ namespace SMSCenter
             //---------------------------
             //>Load Outbox
             string[] a3;
-            string WriteAll3;
+            string FileContent3;
             int Length3;
-            uint Line3;
+            uint RecordLength3;
             Int32 y;
             Int32 y2;
 
@@ -223,14 +223,14 @@ namespace SMSCenter
                 // The buffer size is taken from SendObjects, while the parse loop below runs over
                 // Outbox rows.
                 a3 = new string[Main.SendObjects.Length / 4];
-                WriteAll3 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Outbox.txt"));
+                FileContent3 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Outbox.txt"));
                 y = 0;
                 y2 = 0;
-                while (y < WriteAll3.Length)
+                while (y < FileContent3.Length)
                 {
-                    Line3 = Lib.LittleEndianStringToLongWord(WriteAll3.Substring(y, 4));
-                    a3[y2] = WriteAll3.Substring(y + 4, Convert.ToInt32(Line3));
-                    y = y + Convert.ToInt32(Line3) + 4;
+                    RecordLength3 = Lib.LittleEndianStringToLongWord(FileContent3.Substring(y, 4));
+                    a3[y2] = FileContent3.Substring(y + 4, Convert.ToInt32(RecordLength3));
+                    y = y + Convert.ToInt32(RecordLength3) + 4;
                     y2 = y2 + 1;
                 }
                 // Outbox records hold four fields: text, channel, recipient and service center.
@@ -255,9 +255,9 @@ namespace SMSCenter
             //---------------------------
             //>Load Trash
             string[] a4;
-            string WriteAll4;
+            string FileContent4;
             int Length4;
-            uint Line4;
+            uint RecordLength4;
             Int32 w;
             Int32 w2;
 
@@ -266,14 +266,14 @@ namespace SMSCenter
                 // TrashObjects has 6 columns: text, channel, number, service center, time and
                 // original folder.
                 a4 = new string[Main.TrashObjects.Length / 6];
-                WriteAll4 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\TrashObjects.txt"));
+                FileContent4 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\TrashObjects.txt"));
                 w = 0;
                 w2 = 0;
-                while (w < WriteAll4.Length)
+                while (w < FileContent4.Length)
                 {
-                    Line4 = Lib.LittleEndianStringToLongWord(WriteAll4.Substring(w, 4));
-                    a4[w2] = WriteAll4.Substring(w + 4, Convert.ToInt32(Line4));
-                    w = w + Convert.ToInt32(Line4) + 4;
+                    RecordLength4 = Lib.LittleEndianStringToLongWord(FileContent4.Substring(w, 4));
+                    a4[w2] = FileContent4.Substring(w + 4, Convert.ToInt32(RecordLength4));
+                    w = w + Convert.ToInt32(RecordLength4) + 4;
                     w2 = w2 + 1;
                 }
                 for (int c = 0; c < Main.TrashObjects.Length / 6; c ++)
@@ -302,9 +302,9 @@ namespace SMSCenter
             //---------------------------
             //>Load Drafts
             string[] a5;
-            string WriteAll5;
+            string FileContent5;
             int Length5;
-            uint Line5;
+            uint RecordLength5;
             Int32 u;
             Int32 u2;
 
@@ -312,14 +312,14 @@ namespace SMSCenter
             {
                 // Drafts and Contacts have two columns each, so Length / 2 gives the row count.
                 a5 = new string[Main.Drafts.Length / 2];
-                WriteAll5 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Drafts.txt"));
+                FileContent5 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Drafts.txt"));
                 u = 0;
                 u2 = 0;
-                while (u < WriteAll5.Length)
+                while (u < FileContent5.Length)
                 {
-                    Line5 = Lib.LittleEndianStringToLongWord(WriteAll5.Substring(u, 4));
-                    a5[u2] = WriteAll5.Substring(u + 4, Convert.ToInt32(Line5));
-                    u = u + Convert.ToInt32(Line5) + 4;
+                    RecordLength5 = Lib.LittleEndianStringToLongWord(FileContent5.Substring(u, 4));
+                    a5[u2] = FileContent5.Substring(u + 4, Convert.ToInt32(RecordLength5));
+                    u = u + Convert.ToInt32(RecordLength5) + 4;
                     u2 = u2 + 1;
                 }
                 for (int d = 0; d < Main.Drafts.Length / 2; d ++)
@@ -336,23 +336,23 @@ namespace SMSCenter
             //---------------------------
             //>Load Contacts
             string[] a6;
-            string WriteAll6;
+            string FileContent6;
             int Length6;
-            uint Line6;
+            uint RecordLength6;
             Int32 v;
             Int32 v2;
 
             if (File.Exists(Main.UserDataPath + "\\Contacts.txt"))
             {
                 a6 = new string[Main.Contacts.Length / 2];
-                WriteAll6 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Contacts.txt"));
+                FileContent6 = Encoding.Default.GetString(File.ReadAllBytes(Main.UserDataPath + "\\Contacts.txt"));
                 v = 0;
                 v2 = 0;
-                while (v < WriteAll6.Length)
+                while (v < FileContent6.Length)
                 {
-                    Line6 = Lib.LittleEndianStringToLongWord(WriteAll6.Substring(v, 4));
-                    a6[v2] = WriteAll6.Substring(v + 4, Convert.ToInt32(Line6));
-                    v = v + Convert.ToInt32(Line6) + 4;
+                    RecordLength6 = Lib.LittleEndianStringToLongWord(FileContent6.Substring(v, 4));
+                    a6[v2] = FileContent6.Substring(v + 4, Convert.ToInt32(RecordLength6));
+                    v = v + Convert.ToInt32(RecordLength6) + 4;
                     v2 = v2 + 1;
                 }
                 // Contacts records are name followed by number.
@@ -369,7 +369,7 @@ namespace SMSCenter
             }
             //---------------------------
             //>Remove "-"
-            int Where7;
+            int DashPosition;
             for (int i = 0; i < Main.TrashObjects.Length / 6; i ++)
             {
                 // Null is replaced by "" first, because IndexOf on null would throw. This also
@@ -379,9 +379,9 @@ namespace SMSCenter
                     Main.TrashObjects[i, 4] = "";
                 }
                 // The test is > 0, not >= 0, so a dash at position 0 is left alone.
-                if ((Where7 = Main.TrashObjects[i, 4].IndexOf("-")) > 0)
+                if ((DashPosition = Main.TrashObjects[i, 4].IndexOf("-")) > 0)
                 {
-                    Main.TrashObjects[i, 4] = Main.TrashObjects[i, 4].Substring(0, Where7 - 1) + Main.TrashObjects[i, 4].Substring(Where7 + 1);
+                    Main.TrashObjects[i, 4] = Main.TrashObjects[i, 4].Substring(0, DashPosition - 1) + Main.TrashObjects[i, 4].Substring(DashPosition + 1);
                 }
             }
             for (int i = 0; i < Main.ReceivedObjects.Length / 4; i ++)
@@ -390,9 +390,9 @@ namespace SMSCenter
                 {
                     Main.ReceivedObjects[i, 0] = "";
                 }
-                if ((Where7 = Main.ReceivedObjects[i, 0].IndexOf("-")) > 0)
+                if ((DashPosition = Main.ReceivedObjects[i, 0].IndexOf("-")) > 0)
                 {
-                    Main.ReceivedObjects[i, 0] = Main.ReceivedObjects[i, 0].Substring(0, Where7 - 1) + Main.ReceivedObjects[i, 0].Substring(Where7 + 1);
+                    Main.ReceivedObjects[i, 0] = Main.ReceivedObjects[i, 0].Substring(0, DashPosition - 1) + Main.ReceivedObjects[i, 0].Substring(DashPosition + 1);
                 }
             }
             for (int i = 0; i < Main.SendObjects.Length / 5; i ++)
@@ -401,9 +401,9 @@ namespace SMSCenter
                 {
                     Main.SendObjects[i, 4] = "";
                 }
-                if ((Where7 = Main.SendObjects[i, 4].IndexOf("-")) > 0)
+                if ((DashPosition = Main.SendObjects[i, 4].IndexOf("-")) > 0)
                 {
-                    Main.SendObjects[i, 4] = Main.SendObjects[i, 4].Substring(0, Where7 - 1) + Main.SendObjects[i, 4].Substring(Where7 + 1);
+                    Main.SendObjects[i, 4] = Main.SendObjects[i, 4].Substring(0, DashPosition - 1) + Main.SendObjects[i, 4].Substring(DashPosition + 1);
                 }
             }
         }
@@ -502,8 +502,8 @@ namespace SMSCenter
         public void LoadConfiguration(MainForm Main)
         {
             string Read;
-            int Where;
-            uint Line;
+            int Tag;
+            uint EntryLength;
             int i;
             int z;
             int z2;
@@ -531,31 +531,31 @@ namespace SMSCenter
             {
                 // Tags are read in any order, so entries do not have to appear in the order
                 // SaveConfiguration writes them.
-                Where = Lib.LittleEndianStringToWord(Read.Substring(a, 2));
-                switch (Where)
+                Tag = Lib.LittleEndianStringToWord(Read.Substring(a, 2));
+                switch (Tag)
                 {
                     case 252:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.CountryCode = Read.Substring(a + 2 + 4, Convert.ToInt32(Line));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.CountryCode = Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength));
                         // The cursor skips the 2-byte tag, the 4-byte length and the value. For
                         // example, a value "49" gives a = a + 2 + 4 + 2 = a + 8.
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 254:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.NationalPrefix = Read.Substring(a + 2 + 4, Convert.ToInt32(Line));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.NationalPrefix = Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 253:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.InternationalPrefix = Read.Substring(a + 2 + 4, Convert.ToInt32(Line));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.InternationalPrefix = Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 251:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         // Boolean entries are true only for the exact text "1". Any other value
                         // counts as false.
-                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(Line)) == "1")
+                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)) == "1")
                         {
                             Main.ManuallySend = true;
                         }
@@ -563,30 +563,30 @@ namespace SMSCenter
                         {
                             Main.ManuallySend = false;
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 250:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         // Numeric entries are stored as decimal text and parsed with
                         // Convert.ToInt32. Non-numeric text throws.
-                        Main.Language = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        Main.Language = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 249:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.AsIpAddress = Read.Substring(a + 2 + 4, Convert.ToInt32(Line));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.AsIpAddress = Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 248:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.AsSmsServerMode = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.AsSmsServerMode = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 247:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         // One character per channel, in channel order. Only as many channels as
                         // the length says are set, and the rest keep their defaults.
-                        for (i = 0; i < Line; i ++)
+                        for (i = 0; i < EntryLength; i ++)
                         {
                             if (Read.Substring(a + 2 + 4 + i, 1) == "1")
                             {
@@ -597,10 +597,10 @@ namespace SMSCenter
                                 Main.ChannelReceive[i] = false;
                             }
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 246:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         z = 0;
                         z2 = 0;
                         // The value holds exactly 30 NUL-terminated decimal port numbers. The
@@ -611,10 +611,10 @@ namespace SMSCenter
                             Main.AsChannelIpPorts[i] = Convert.ToInt32(Read.Substring(a + 2 + 4 + z, z2));
                             z = z + z2 + 1;
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 245:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         y = 0;
                         y2 = 0;
                         // The 30 channel names are NUL-terminated in channel order, matching
@@ -625,18 +625,18 @@ namespace SMSCenter
                             Main.ASChannelName[i] = Read.Substring(a + 2 + 4 + y, y2);
                             y = y + y2 + 1;
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 244:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
                         // The stored value is ignored and MaxSms is always set to 1 here. The
                         // entry is only skipped over.
                         Main.MaxSms = 1;
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 243:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        for (i = 0; i < Line; i ++)
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        for (i = 0; i < EntryLength; i ++)
                         {
                             if (Read.Substring(a + 2 + 4 + i, 1) == "1")
                             {
@@ -647,11 +647,11 @@ namespace SMSCenter
                                 Main.AsChannelEnabled[i] = false;
                             }
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 241:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        for (i = 0; i < Line; i ++)
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        for (i = 0; i < EntryLength; i ++)
                         {
                             if (Read.Substring(a + 2 + 4 + i, 1) == "1")
                             {
@@ -662,21 +662,21 @@ namespace SMSCenter
                                 Main.ChannelSend[i] = false;
                             }
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 242:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.AutomaticReceive = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.AutomaticReceive = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 240:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.LastChannel = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.LastChannel = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 238:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(Line)) == "1")
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)) == "1")
                         {
                             Main.MinimizeToSystemTray = true;
                         }
@@ -684,21 +684,21 @@ namespace SMSCenter
                         {
                             Main.MinimizeToSystemTray = false;
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 237:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.X_Position = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.X_Position = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 236:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        Main.Y_Position = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(Line)));
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        Main.Y_Position = Convert.ToInt32(Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)));
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     case 235:
-                        Line = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
-                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(Line)) == "1")
+                        EntryLength = Lib.LittleEndianStringToLongWord(Read.Substring(a + 2, 4));
+                        if (Read.Substring(a + 2 + 4, Convert.ToInt32(EntryLength)) == "1")
                         {
                             Main.PlayTone = true;
                         }
@@ -706,7 +706,7 @@ namespace SMSCenter
                         {
                             Main.PlayTone = false;
                         }
-                        a = a + 2 + 4 + Convert.ToInt32(Line);
+                        a = a + 2 + 4 + Convert.ToInt32(EntryLength);
                         break;
                     // An unknown tag stops parsing, because its length cannot be trusted. Entries
                     // already read stay applied, and the rest keep their defaults.
@@ -739,8 +739,8 @@ namespace SMSCenter
         /// </summary>
         public void SaveConfiguration(MainForm Main)
         {
-            string ConvertIt="";
-            string Convert;
+            string IniContent="";
+            string Value;
             string AsChannelEnabled = "";
             string AsChannelIpPort = "";
             string AsChannelName = "";
@@ -765,34 +765,34 @@ namespace SMSCenter
                 }
             }
             
-            Convert = Main.CountryCode;
+            Value = Main.CountryCode;
             // Each entry is a 2-byte tag, a 4-byte length and the value. For a CountryCode of "49"
             // this writes tag 252, length 2, then "49".
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(252) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = Main.NationalPrefix;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(254) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = Main.InternationalPrefix;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(253) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = System.Convert.ToString(Main.Language);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(250) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = Main.AsIpAddress;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(249) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = System.Convert.ToString(Main.AsSmsServerMode);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(248) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = System.Convert.ToString(Main.AutomaticReceive);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(242) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            IniContent = IniContent + Lib.WordToLittleEndianString(252) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Main.NationalPrefix;
+            IniContent = IniContent + Lib.WordToLittleEndianString(254) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Main.InternationalPrefix;
+            IniContent = IniContent + Lib.WordToLittleEndianString(253) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Convert.ToString(Main.Language);
+            IniContent = IniContent + Lib.WordToLittleEndianString(250) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Main.AsIpAddress;
+            IniContent = IniContent + Lib.WordToLittleEndianString(249) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Convert.ToString(Main.AsSmsServerMode);
+            IniContent = IniContent + Lib.WordToLittleEndianString(248) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Convert.ToString(Main.AutomaticReceive);
+            IniContent = IniContent + Lib.WordToLittleEndianString(242) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             if (Main.ManuallySend)
             {
-                Convert = "1";
+                Value = "1";
             }
             else
             {
-                Convert = "0";
+                Value = "0";
             }
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(251) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            IniContent = IniContent + Lib.WordToLittleEndianString(251) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             // MaxSms is written, but LoadConfiguration always sets it to 1 on read.
-            Convert = System.Convert.ToString(Main.MaxSms );
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(244) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            Value = Convert.ToString(Main.MaxSms );
+            IniContent = IniContent + Lib.WordToLittleEndianString(244) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             // The channel lists always cover exactly 30 channels, matching the fixed count of 30
             // that the 246 and 245 entries are read with.
             for (int a = 0; a < 30; a ++)
@@ -829,40 +829,40 @@ namespace SMSCenter
 
             // The length counts the whole list. For the port list, 30 ports of 4 digits each gives
             // 30 × 5 = 150.
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(243) + Lib.LongWordToLittleEndianString(AsChannelEnabled.Length) + AsChannelEnabled;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(246) + Lib.LongWordToLittleEndianString(AsChannelIpPort.Length) + AsChannelIpPort;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(245) + Lib.LongWordToLittleEndianString(AsChannelName.Length) + AsChannelName;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(247) + Lib.LongWordToLittleEndianString(ChannelReceive.Length) + ChannelReceive;
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(241) + Lib.LongWordToLittleEndianString(ChannelSend.Length) + ChannelSend;
+            IniContent = IniContent + Lib.WordToLittleEndianString(243) + Lib.LongWordToLittleEndianString(AsChannelEnabled.Length) + AsChannelEnabled;
+            IniContent = IniContent + Lib.WordToLittleEndianString(246) + Lib.LongWordToLittleEndianString(AsChannelIpPort.Length) + AsChannelIpPort;
+            IniContent = IniContent + Lib.WordToLittleEndianString(245) + Lib.LongWordToLittleEndianString(AsChannelName.Length) + AsChannelName;
+            IniContent = IniContent + Lib.WordToLittleEndianString(247) + Lib.LongWordToLittleEndianString(ChannelReceive.Length) + ChannelReceive;
+            IniContent = IniContent + Lib.WordToLittleEndianString(241) + Lib.LongWordToLittleEndianString(ChannelSend.Length) + ChannelSend;
 
-            Convert = System.Convert.ToString(Main.LastChannel);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(240) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            Value = Convert.ToString(Main.LastChannel);
+            IniContent = IniContent + Lib.WordToLittleEndianString(240) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             if (Main.MinimizeToSystemTray)
             {
-                Convert = "1";
+                Value = "1";
             }
             else
             {
-                Convert = "0";
+                Value = "0";
             }
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(238) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = System.Convert.ToString(Main.X_Position);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(237) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
-            Convert = System.Convert.ToString(Main.Y_Position);
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(236) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            IniContent = IniContent + Lib.WordToLittleEndianString(238) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Convert.ToString(Main.X_Position);
+            IniContent = IniContent + Lib.WordToLittleEndianString(237) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
+            Value = Convert.ToString(Main.Y_Position);
+            IniContent = IniContent + Lib.WordToLittleEndianString(236) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             if (Main.PlayTone)
             {
-                Convert = "1";
+                Value = "1";
             }
             else
             {
-                Convert = "0";
+                Value = "0";
             }
-            ConvertIt = ConvertIt + Lib.WordToLittleEndianString(235) + Lib.LongWordToLittleEndianString(Convert.Length) + Convert;
+            IniContent = IniContent + Lib.WordToLittleEndianString(235) + Lib.LongWordToLittleEndianString(Value.Length) + Value;
             // Encoding.Default must match the reader. A character outside that code page would
             // change the value, and any character that did not map to one byte would break the
             // length headers.
-            byte[] a2 = Encoding.Default.GetBytes(ConvertIt);
+            byte[] a2 = Encoding.Default.GetBytes(IniContent);
             File.WriteAllBytes(Main.UserDataPath + "\\SMS_Center.ini", a2);
             AddToTrace(Main, "Save Configuration: OK");
         }
@@ -1537,7 +1537,6 @@ namespace SMSCenter
         /// </summary>
         public void LoadDataGridView(Int32 var, MainForm Main)
         {
-            Methodes Meth = new Methodes();
             // InitDataGridView stays true while the grid is rebuilt, so handlers that check it can
             // skip events raised during the rebuild.
             Main.InitDataGridView = true;
@@ -1593,7 +1592,7 @@ namespace SMSCenter
                                 Main.DataGridView1.Rows.Add();
                                 Int32 Row = Main.DataGridView1.RowCount;
                                 Main.DataGridView1.Rows[Row - 1].Cells[0].Value = ReplaceNumberToName(Main, Main.Drafts[a, 0]);
-                                Main.DataGridView1.Rows[Row - 1].Cells[1].Value = Meth.ReplaceLineFeedToSpace(Main.Drafts[a, 1]);
+                                Main.DataGridView1.Rows[Row - 1].Cells[1].Value = ReplaceLineFeedToSpace(Main.Drafts[a, 1]);
                                 // This stores the array index, not the row number, because rows
                                 // are skipped and the grid is sorted afterwards.
                                 Main.DataGridView1.Rows[Row - 1].Cells[2].Value = (a);
@@ -1682,8 +1681,8 @@ namespace SMSCenter
                                 // lets the column sort by date.
                                 Main.DataGridView1.Rows[Row - 1].Cells[0].Value = Convert.ToDateTime(Main.ReceivedObjects[a, 0]);
                                 Main.DataGridView1.Rows[Row - 1].Cells[1].Value = ReplaceNumberToName(Main, Main.ReceivedObjects[a, 1]);
-                                Main.DataGridView1.Rows[Row - 1].Cells[2].Value = Meth.ReplaceLineFeedToSpace(Main.ReceivedObjects[a, 2]);
-                                Main.DataGridView1.Rows[Row - 1].Cells[3].Value = Meth.ConvertChannelNumberToChannelName(Main.ReceivedObjects[a, 3], Main);
+                                Main.DataGridView1.Rows[Row - 1].Cells[2].Value = ReplaceLineFeedToSpace(Main.ReceivedObjects[a, 2]);
+                                Main.DataGridView1.Rows[Row - 1].Cells[3].Value = ConvertChannelNumberToChannelName(Main.ReceivedObjects[a, 3], Main);
                                 Main.DataGridView1.Rows[Row - 1].Cells[4].Value = (a);
 		                        zaehler = zaehler + 1;
 	                        }
@@ -1776,8 +1775,8 @@ namespace SMSCenter
 		                        Main.DataGridView1.Rows.Add();
 		                        Int32 Row = Main.DataGridView1.RowCount;
                                 Main.DataGridView1.Rows[Row - 1].Cells[0].Value = ReplaceNumberToName(Main, Main.Outbox[a, 2]);
-                                Main.DataGridView1.Rows[Row - 1].Cells[1].Value = Meth.ReplaceLineFeedToSpace(Main.Outbox[a, 0]);
-                                Main.DataGridView1.Rows[Row - 1].Cells[2].Value = Meth.ConvertChannelNumberToChannelName(Main.Outbox[a, 1], Main);
+                                Main.DataGridView1.Rows[Row - 1].Cells[1].Value = ReplaceLineFeedToSpace(Main.Outbox[a, 0]);
+                                Main.DataGridView1.Rows[Row - 1].Cells[2].Value = ConvertChannelNumberToChannelName(Main.Outbox[a, 1], Main);
                                 Main.DataGridView1.Rows[Row - 1].Cells[3].Value = (a);
 		                        zaehler = zaehler + 1;
 	                        }
@@ -2060,7 +2059,7 @@ namespace SMSCenter
                                 {
                                     Main.DataGridView1.Rows[Row - 1].Cells[1].Value = "";
                                 }
-                                Main.DataGridView1.Rows[Row - 1].Cells[3].Value = Meth.ReplaceLineFeedToSpace(Main.TrashObjects[a, 0]);
+                                Main.DataGridView1.Rows[Row - 1].Cells[3].Value = ReplaceLineFeedToSpace(Main.TrashObjects[a, 0]);
                                 Main.DataGridView1.Rows[Row - 1].Cells[4].Value = (a);
 	                        }
 	                    }
@@ -2115,7 +2114,6 @@ namespace SMSCenter
         public void NewSms(MainForm Main)
         {
             AddToTrace(Main, "New SMS");
-            Methodes Meth = new Methodes();
             NewSms A = new NewSms(Main);
             // A dialog centered on a minimized parent would open off-screen, so it is centered on
             // the screen instead.
@@ -2128,7 +2126,7 @@ namespace SMSCenter
                 A.StartPosition = FormStartPosition.CenterParent; 
             }
             A.ShowDialog();
-            Meth.LoadDataGridView(Main.CurrentDataGridView, Main);
+            LoadDataGridView(Main.CurrentDataGridView, Main);
         }
         /// <summary>
         /// Writes all SendObjects rows, empty ones included, as length-prefixed, 'ÿ'-terminated
@@ -2233,31 +2231,28 @@ namespace SMSCenter
             // UseAsDraft is read by the NewSms dialog and is cleared again after it closes, so the
             // next compose sends normally.
             Main.UseAsDraft = true;
-            Methodes Meth = new Methodes();
             NewSms A = new NewSms(Main);
             A.ShowDialog();
-            Meth.LoadDataGridView(Main.CurrentDataGridView, Main);
+            LoadDataGridView(Main.CurrentDataGridView, Main);
             Main.UseAsDraft = false;
         }
         public void NewReply(MainForm Main, string Number)
         {
             AddToTrace(Main, "New Reply");
-            Methodes Meth = new Methodes();
             // The recipient and text are passed to NewSms through fields on Main, not through
             // parameters.
             Main.Recipient = Number;
             NewSms A = new NewSms(Main);
             A.ShowDialog();
-            Meth.LoadDataGridView(Main.CurrentDataGridView, Main);
+            LoadDataGridView(Main.CurrentDataGridView, Main);
         }
         public void NewTransmit(MainForm Main, string Text)
         {
             AddToTrace(Main, "New Transmit");
-            Methodes Meth = new Methodes();
             Main.SmsText = Text;
             NewSms A = new NewSms(Main);
             A.ShowDialog();
-            Meth.LoadDataGridView(Main.CurrentDataGridView, Main);
+            LoadDataGridView(Main.CurrentDataGridView, Main);
         }
         /// <summary>
         /// Receives from every enabled receive channel, then sends the outbox for every enabled
@@ -2275,7 +2270,6 @@ namespace SMSCenter
             // network work starts.
             Application.DoEvents();
             Communication Comm = new Communication();
-            Methodes Meth = new Methodes();
             string SmsCenterInformation = "";
             int SumOfChannels = 0;
             bool Gelesen = true;
@@ -2396,7 +2390,7 @@ namespace SMSCenter
             BackupOutbox(Main);
             Main.ButtonAllSendAndReceive.Enabled = true;
             // The received view is shown afterwards, so new messages are visible.
-            Meth.LoadDataGridView(2, Main);
+            LoadDataGridView(2, Main);
             if (Main.NewMessageReceived)
             {
                 Main.PlayNewMessageTone();
@@ -2439,7 +2433,6 @@ namespace SMSCenter
             Main.NewMessageReceived = false;
             Application.DoEvents();
             Communication Comm = new Communication();
-            Methodes Meth = new Methodes();
             string SmsCenterInformation = "";
             if (Main.AsSmsServerMode == 1)
             {
@@ -2490,7 +2483,7 @@ namespace SMSCenter
             }
             Application.DoEvents();
             Comm.CloseSock(Main);
-            Meth.LoadDataGridView(2, Main);
+            LoadDataGridView(2, Main);
             if (Main.NewMessageReceived)
             {
                 Main.PlayNewMessageTone();
@@ -3084,16 +3077,16 @@ namespace SMSCenter
             Main.TimerReceive.Stop();
             DialogResult Result = DialogResult.Yes;
             //> Check if outbox is empty
-            bool wasted = false;
+            bool OutboxNotEmpty = false;
             for (int a = 0; a < Main.Outbox.Length / 4; a ++)
             {
                 if (Main.Outbox[a, 0] != null)
                 {
-                    wasted = true;
+                    OutboxNotEmpty = true;
                     break;
                 }
             }
-            if (wasted)
+            if (OutboxNotEmpty)
             {
                 Result = MessageBox.Show(Main.LanguageFile[66] + "\r\n\r\n" + Main.LanguageFile[67], "SMS Center", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (Result == DialogResult.No)
@@ -3833,7 +3826,7 @@ namespace SMSCenter
                     ChannelSend = ChannelSend + "0";
                 }
             }
-            string Stellung = "Configuration: "
+            string ConfigurationTrace = "Configuration: "
             + "Country Code: " + Main.CountryCode +
             " / National Prefix: " + Main.NationalPrefix +
             " / International Prefix: " + Main.InternationalPrefix +
@@ -3850,7 +3843,7 @@ namespace SMSCenter
             " / Sound: " + Main.PlayTone +
             " / X Pos: " + Main.X_Position +
             " / Y Pos: " + Main.Y_Position;
-            AddToTrace(Main, Stellung);
+            AddToTrace(Main, ConfigurationTrace);
 
         }
         public void NewEMail(MainForm Main, string Mailto, string Subject, string Body)
